@@ -38,7 +38,7 @@ namespace UnityEngine {
 
 		public static void Frame (float seconds) {
 			Time.time += seconds;
-			foreach (var r in routines.ToList()) if (r.end <= Time.time && routines.Remove(r)) StartCoroutine(r.routine);
+			foreach (var r in routines.ToList()) if (r.end <= Time.time) { routines.Remove(r); StartCoroutine(r.routine); }
 		}
 	}
 
